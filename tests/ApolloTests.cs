@@ -32,8 +32,7 @@ namespace Apollo.Tests
 		public void SpecificSourceIsReadInsteadOfListener()
 		{
 			AudioListener.Spectrum = Ramp;
-			SpectrumAnalyzer analyzer = new SpectrumAnalyzer { UseSpecificAudioSource = true, Source = new AudioSource { Spectrum = new float[] { 3 } } };
-			Frame(analyzer);
+			Frame(new SpectrumAnalyzer { UseSpecificAudioSource = true, Source = new AudioSource { Spectrum = new float[] { 3 } } });
 			Assert.Equal(6, ApolloData.subBass);
 			Assert.Equal(1, ApolloData.speed);
 		}
